@@ -158,9 +158,7 @@ namespace TestAppEvents {
 
         private void Button_Unloaded(object sender, RoutedEventArgs e) {
             exampleChild.Content = exampleChild.Content + Environment.NewLine + "Button_Unloaded";
-            // The logged label differs in case from the handler name, so searches on the log must
-            // match "Button_UnLoaded".
-            MainWindowContent = "Button_UnLoaded" + Environment.NewLine;
+            MainWindowContent = "Button_Unloaded" + Environment.NewLine;
         }
     }
 }
