@@ -11,7 +11,7 @@ namespace DataLogHostSvc
     public partial class MainWindow : Window
     {
         public static MainWindow window;
-        ServiceHost sw = null;
+        ServiceHost serviceHost = null;
 
         public MainWindow()
         {
@@ -31,13 +31,13 @@ namespace DataLogHostSvc
         /// </summary>
         private void CreateLoggerSvc()
         {
-            Uri b = new Uri("net.tcp://localhost:8001/DataLoggerSvc");
-            sw = new ServiceHost(typeof(DataLoggerSvc), b);
-            sw.AddServiceEndpoint(typeof(ISvcInterface), new NetTcpBinding(), b);
+            Uri address = new Uri("net.tcp://localhost:8001/DataLoggerSvc");
+            serviceHost = new ServiceHost(typeof(DataLoggerSvc), address);
+            serviceHost.AddServiceEndpoint(typeof(ISvcInterface), new NetTcpBinding(), address);
 
             // Opens only after the window has loaded, so no message arrives before textBlock1
             // exists.
-            sw.Open();
+            serviceHost.Open();
         }
     }
 }
