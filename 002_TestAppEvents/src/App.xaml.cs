@@ -5,7 +5,7 @@ namespace TestAppEvents {
     public partial class App : System.Windows.Application {
         private string mainWindowContent = string.Empty;
         public static string AllEventsContent;
-        public static DataLogHostSvc.ISvcInterface ILoggerSvc = null;
+        public static DataLogHostSvc.ISvcInterface LoggerSvc = null;
         
         public string MainWindowContent {
             get {
@@ -16,8 +16,8 @@ namespace TestAppEvents {
             private set {
                 mainWindowContent += value;
                 AllEventsContent += value;
-                if (ILoggerSvc != null) {
-                    ILoggerSvc.Log(value);
+                if (LoggerSvc != null) {
+                    LoggerSvc.Log(value);
                 } else {
                     // Entries are recorded locally before this throws, so a missing channel still
                     // leaves the lists updated.
@@ -31,15 +31,15 @@ namespace TestAppEvents {
         /// </summary>
         static App() {
             AllEventsContent = string.Empty;
-            ILoggerSvc = null;
+            LoggerSvc = null;
             connectWithService();
         }
         static private void connectWithService() {
             System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress("net.tcp://localhost:8001/DataLoggerSvc");
             // The channel is created without explicit opening or error handling; a failure in
             // ClearLogs surfaces as a type initializer exception and stops the application.
-            ILoggerSvc = System.ServiceModel.ChannelFactory<DataLogHostSvc.ISvcInterface>.CreateChannel(new System.ServiceModel.NetTcpBinding(), address);
-            ILoggerSvc.ClearLogs();
+            LoggerSvc = System.ServiceModel.ChannelFactory<DataLogHostSvc.ISvcInterface>.CreateChannel(new System.ServiceModel.NetTcpBinding(), address);
+            LoggerSvc.ClearLogs();
         }
         protected override void OnActivated(EventArgs e) {
             // Each override records before calling base, which raises the event, so the "On" entry

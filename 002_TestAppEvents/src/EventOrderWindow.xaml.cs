@@ -18,7 +18,7 @@ namespace TestAppEvents {
             private set {
                 mainWindowContent += value;
                 TestAppEvents.App.AllEventsContent += value;
-                TestAppEvents.App.ILoggerSvc.Log(value);
+                TestAppEvents.App.LoggerSvc.Log(value);
             }
         }
 
